@@ -14,7 +14,7 @@ namespace PDL304Installer
             try
             {                               
                 Cypress.CyInstaller.Core.CyInstallerUtils.GetUtils().CheckIfSingleInstance(false);
-                Cypress.CyInstaller.Core.CyInstallerCommonData.ProductID = "303";
+                Cypress.CyInstaller.Core.CyInstallerCommonData.ProductID = "304";
                 cykitcustomizer.CyKitDb objCyKitCustomizerDB = new cykitcustomizer.CyKitDb();              
                 Cypress.CyInstaller.Core.CyInstallerUtils.GetUtils().UpdateDataFormat();
                 Cypress.CyInstaller.Core.CyInstallerUtils.GetUtils().UpdatePrerequisiteFormat(objCyKitCustomizerDB.PrerequisiteID);
